@@ -62,7 +62,7 @@ namespace PhotoDateTime_ToFilename.Etc_1
         { // wndProgress.cs Open 시, 동작할 이벤트
             // The copy runs on ContentRendered rather than Loaded, so the window is already on
             // screen before the loop takes over the UI thread.
-            if (_ProgressBar_DataSource == ProgressBarDataSource.FromFile)
+            if (_ProgressBar_DataSource == ProgressBarDataSource.FromCommon)
             {
                 Rename_File();
             }

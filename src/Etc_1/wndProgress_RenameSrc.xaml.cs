@@ -79,7 +79,7 @@ namespace PhotoDateTime_ToFilename.Etc_1
             // already visible before the long rename loop blocks the UI thread.
             switch (_ProgressBar_DataSource)
             {
-                case ProgressBarDataSource.FromOriPath:
+                case ProgressBarDataSource.FromCommon:
                     Rename_File();
                     break;
                 case ProgressBarDataSource.FromExcel:

@@ -33,7 +33,7 @@ namespace PhotoDateTime_ToFilename.Precess_File
                 this._Dest_FileTime_PureName_List.Clear();
                 this._Dest_FileTime_Extension_List.Clear();
                 this._Ori_Index_List.Clear();
-                if (PhotoDateTime_ToFilename.Data.Curr_State._Modify_Mode == ModifyMode.Modify_All)
+                if (PhotoDateTime_ToFilename.Data.Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
                 {
                     for (int i = 0; i < FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                     {
@@ -601,14 +601,14 @@ namespace PhotoDateTime_ToFilename.Precess_File
         }
         /// <summary>
         /// Writes the new names back. The pure-name and extension lists are parallel and in list
-        /// order. In Modify_All mode index i maps straight onto the file list. In region mode,
+        /// order. In Modify_AllFile mode index i maps straight onto the file list. In region mode,
         /// entry j belongs to the file at _Ori_Index_List[j]. Both depend on the order the lists
         /// were filled in Translate_FileTakenTime_ToFilename.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Replace_Files_Names(MainWindow main_window)
         {
-            if (PhotoDateTime_ToFilename.Data.Curr_State._Modify_Mode == ModifyMode.Modify_All)
+            if (PhotoDateTime_ToFilename.Data.Curr_State._Modify_Mode == ModifyMode.Modify_AllFile)
             {
                 for (int i = 0; i < FileInfo_List._ALSADEX_FileInfo_List.Count; i++)
                 {

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace PhotoDateTime_ToFilename
+{
+    public partial class App : Application
+    {
+    }
+}
