@@ -499,7 +499,8 @@ namespace PhotoDateTime_ToFilename.Precess_File
         }
         /// <summary>
         /// Natural-order sort on the full original path. It is rebuilt the same way as
-        /// Sort_WithMonth, matching on Ori_Path_Filename.
+        /// Sort_WithMonth, matching on Ori_Path_Filename and removing each matched item, so a
+        /// photo listed twice stays listed twice.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Sort_WithNotMonth(SortKind sort_kind)
@@ -530,6 +531,7 @@ namespace PhotoDateTime_ToFilename.Precess_File
                     if (source_List[j] == list2[k].Ori_Path_Filename)
                     {
                         FileInfo_List._ALSADEX_FileInfo_List.Add(list2[k]);
+                        list2.RemoveAt(k);
                         break;
                     }
                 }
