@@ -1279,9 +1279,9 @@ namespace PhotoDateTime_ToFilename
             // 가장 마지막 . 뒤의 파일 확장자
             string str_Ext = System.IO.Path.GetExtension(filename);
 
-            // The comparison is exact and case-sensitive. Only ".jpg" and ".jpeg" in lowercase are
-            // accepted, so ".JPG" is skipped.
-            switch (str_Ext)
+            // The comparison ignores case, so ".jpg", ".JPG", ".jpeg" and ".JPEG" are all
+            // accepted.
+            switch (str_Ext.ToLowerInvariant())
             {
                 case ".jpg":
                     __Is_Jpegs = true;
