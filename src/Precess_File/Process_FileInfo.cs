@@ -64,19 +64,19 @@ namespace PhotoDateTime_ToFilename.Precess_File
                                 break;
 
                             case 5:
-                                str2 = string.Format("{0:yyМMdd_t}", FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Taken_Time);
+                                str2 = string.Format("{0:yyMMdd_t}", FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Taken_Time);
                                 break;
 
                             case 6:
-                                str2 = string.Format("{0:yyМMdd_HHmmss}", FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Taken_Time);
+                                str2 = string.Format("{0:yyMMdd_HHmmss}", FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Taken_Time);
                                 break;
 
                             case 7:
-                                str2 = string.Format("{0:yyМMdd_HHmmssfff}", FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Taken_Time);
+                                str2 = string.Format("{0:yyMMdd_HHmmssfff}", FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Taken_Time);
                                 break;
 
                             case 8:
-                                str2 = FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Taken_Time.ToString("yyМMdd_t");
+                                str2 = FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Taken_Time.ToString("yyMMdd_t");
                                 break;
 
                             case 9:
@@ -164,19 +164,19 @@ namespace PhotoDateTime_ToFilename.Precess_File
                                     break;
 
                                 case 5:
-                                    str2 = string.Format("{0:yyМMdd_t}", FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Taken_Time);
+                                    str2 = string.Format("{0:yyMMdd_t}", FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Taken_Time);
                                     break;
 
                                 case 6:
-                                    str2 = string.Format("{0:yyМMdd_HHmmss}", FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Taken_Time);
+                                    str2 = string.Format("{0:yyMMdd_HHmmss}", FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Taken_Time);
                                     break;
 
                                 case 7:
-                                    str2 = string.Format("{0:yyМMdd_HHmmssfff}", FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Taken_Time);
+                                    str2 = string.Format("{0:yyMMdd_HHmmssfff}", FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Taken_Time);
                                     break;
 
                                 case 8:
-                                    str2 = FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Taken_Time.ToString("yyМMdd_t");
+                                    str2 = FileInfo_List._ALSADEX_FileInfo_List[j].Dest_Taken_Time.ToString("yyMMdd_t");
                                     break;
 
                                 case 9:
