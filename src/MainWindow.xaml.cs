@@ -593,6 +593,13 @@ namespace PhotoDateTime_ToFilename
                 wndProgress_RenameSrc Progress_RenameSrc = new wndProgress_RenameSrc(ProgressBarDataSource.FromCommon);
                 Progress_RenameSrc.ShowDialog();
 
+                // A name clash stopped the run before any file moved, so the list keeps its names.
+                if (Curr_State._Is_Stopped_AllRename)
+                {
+                    Curr_State._Is_Stopped_AllRename = false;
+                    return;
+                }
+
                 // This must run after the progress dialog has finished renaming. Otherwise the
                 // list would point at names that do not exist yet.
                 CaretProcess();
@@ -1323,10 +1330,10 @@ namespace PhotoDateTime_ToFilename
                 FileInfo_List._ALSADEX_FileInfo_List[_Idx].Ori_Pure_Filename = FileInfo_List._ALSADEX_FileInfo_List[_Idx].Dest_Pure_Filename;
                 FileInfo_List._ALSADEX_FileInfo_List[_Idx].Ori_Filename_Extension = FileInfo_List._ALSADEX_FileInfo_List[_Idx].Dest_Filename_Extension;
                 FileInfo_List._ALSADEX_FileInfo_List[_Idx].Ori_Path = FileInfo_List._ALSADEX_FileInfo_List[_Idx].Dest_Path;
-                // The folder comes from the original list's Ori_Path, because a rename keeps the
-                // file in its source folder. For example, "C:\Photos" and "a.jpg" give
-                // "C:\Photos\a.jpg".
-                FileInfo_List._ALSADEX_FileInfo_List[_Idx].Dest_Path_Filename = FileInfo_List._Ori_ALSADEX_FileInfo_List[_Idx].Ori_Path + @"\" + FileInfo_List._ALSADEX_FileInfo_List[_Idx].Dest_Filename_Extension;
+                // The folder comes from the same entry's Ori_Path, because a rename keeps the
+                // file in its source folder, also after a sort. For example, "C:\Photos" and
+                // "a.jpg" give "C:\Photos\a.jpg".
+                FileInfo_List._ALSADEX_FileInfo_List[_Idx].Dest_Path_Filename = FileInfo_List._ALSADEX_FileInfo_List[_Idx].Ori_Path + @"\" + FileInfo_List._ALSADEX_FileInfo_List[_Idx].Dest_Filename_Extension;
                 // This must run after the line above so Ori_Path_Filename picks up the path just
                 // rebuilt.
                 FileInfo_List._ALSADEX_FileInfo_List[_Idx].Ori_Path_Filename = FileInfo_List._ALSADEX_FileInfo_List[_Idx].Dest_Path_Filename;                

@@ -106,6 +106,9 @@ namespace PhotoDateTime_ToFilename.Etc_1
 
             wg_S1_Overlaped_Dest_PathFilename();
 
+            // A clash stopped the run and closed this window, so no file is moved.
+            if (Curr_State._Is_Stopped_AllRename) { return; }
+
             progressBar1.Minimum = 0;
             progressBar1.Maximum = FileInfo_List._ALSADEX_FileInfo_List.Count;
             progressBar1.Value = 0;
@@ -119,10 +122,10 @@ namespace PhotoDateTime_ToFilename.Etc_1
             {
                 try
                 {
-                    // The target is the original folder joined to the new name with a backslash,
-                    // so every file is renamed in place. For example, "D:\Pics" and
-                    // "20200714_072700.jpg" give "D:\Pics\20200714_072700.jpg".
-                    _One_Dest_PathFilename = FileInfo_List._Ori_ALSADEX_FileInfo_List[i].Ori_Path + @"\" + FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
+                    // The target is the same entry's folder joined to the new name with a
+                    // backslash, so every file is renamed in place, also after a sort. For example,
+                    // "D:\Pics" and "20200714_072700.jpg" give "D:\Pics\20200714_072700.jpg".
+                    _One_Dest_PathFilename = FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Path + @"\" + FileInfo_List._ALSADEX_FileInfo_List[i].Dest_Filename_Extension;
 
                     // A file that already has its target name is skipped. It is not counted, so
                     // the progress bar only reaches the maximum through the final assignment after
@@ -655,8 +658,8 @@ namespace PhotoDateTime_ToFilename.Etc_1
                 wndError_List1.ShowDialog();
 
                 // Closing here happens inside ContentRendered, before the caller's rename method
-                // continues. Code that runs after wg_S1/wg_S2 must not assume the window is still
-                // open.
+                // continues. Rename_File returns on the flag; code that runs after wg_S2 must not
+                // assume the window is still open.
                 this.DialogResult = false;
                 this.Close();
             }
