@@ -121,8 +121,8 @@ namespace PhotoDateTime_ToFilename
             // keep their default visibility.
             _Load_State = LoadState.Loaded;
 
-            // The checkbox Checked and Unchecked events fire only when IsChecked actually changes.
-            // A value equal to the control's current state applies no visibility change.
+            // The checkbox Checked and Unchecked events fire only when IsChecked actually changes,
+            // so the unchecked state is applied by calling its handler.
             Init_Controls_RegistryValuse_To_UI();
             Init_Controls_Listviews();
         }
@@ -1204,6 +1204,7 @@ namespace PhotoDateTime_ToFilename
             else if (Curr_State._Is_Rename_SrcFile == IsRenameSrcFile.Yes)
             {
                 chkRenameSrcFile_Directly.IsChecked = false;
+                chkRenameSrcFile_Directly_Unchecked(new object(), new RoutedEventArgs());
             }
 
 
