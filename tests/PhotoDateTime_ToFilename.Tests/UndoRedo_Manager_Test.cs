@@ -61,6 +61,21 @@ namespace PhotoDateTime_ToFilename.Tests
         }
 
         [Fact]
+        public void Save_With_Every_Slot_Used_Drops_The_Oldest_Step()
+        {
+            for (int i = 0; i <= UndoRedo_Manager._WH_ALSADEX_FileInfo_List.Length; i++)
+            {
+                Add_Photo(i + ".jpg");
+                UndoRedo_Manager.Save_CurrWork();
+            }
+
+            int last = UndoRedo_Manager._WH_ALSADEX_FileInfo_List.Length - 1;
+            Assert.Equal(last, UndoRedo_Manager._Curr_Indicator_Index);
+            Assert.Equal(2, UndoRedo_Manager._WH_ALSADEX_FileInfo_List[0].Count);
+            Assert.Equal(last + 2, UndoRedo_Manager._WH_Ori_ALSADEX_FileInfo_List[last].Count);
+        }
+
+        [Fact]
         public void Reset_Leaves_One_Empty_Step()
         {
             Add_Photo("a.jpg");

@@ -32,6 +32,15 @@ public class UndoRedo_Manager
 		// step. Example: count 5, index 2 clears slots 3 and 4, sets count to 3, and this save
 		// then fills slot 3, leaving count 4 and index 3.
 		Discard_RedoWork();
+		// With every slot used, the oldest step is dropped and the rest move down one slot, so
+		// the new snapshot still fits in the last one.
+		if (_SavedWork_Count == _WH_ALSADEX_FileInfo_List.Length)
+		{
+			System.Array.Copy(_WH_Ori_ALSADEX_FileInfo_List, 1, _WH_Ori_ALSADEX_FileInfo_List, 0, _SavedWork_Count - 1);
+			System.Array.Copy(_WH_ALSADEX_FileInfo_List, 1, _WH_ALSADEX_FileInfo_List, 0, _SavedWork_Count - 1);
+			_SavedWork_Count--;
+			_Curr_Indicator_Index--;
+		}
 		List<ALSADEX_FileInfo> list = new List<ALSADEX_FileInfo>();
 		List<ALSADEX_FileInfo> list2 = new List<ALSADEX_FileInfo>();
 		for (int i = 0; i < FileInfo_List._Ori_ALSADEX_FileInfo_List.Count; i++)
