@@ -123,17 +123,16 @@ namespace PhotoDateTime_ToFilename.Etc_1
                         _NotRename_Error_Cause.Add(2);
                         continue;
                     }
-                    // The attribute is cleared on the source before the copy, so the copy produces
-                    // a writable file that may overwrite an existing destination.
-                    if (_is_readonly)
-                    { Remove_ReadOnly(FileInfo_List._ALSADEX_FileInfo_List[x].Ori_Path_Filename); }
+                    // The source is left as it is. A read-only copy that an earlier run left at the
+                    // destination is released first, so the copy below may overwrite it.
+                    if (_is_readonly && File.Exists(_One_Dest_PathFilename))
+                    { Remove_ReadOnly(_One_Dest_PathFilename); }
                     // Overwrite is true, so a destination of the same name is replaced rather than
                     // raising an error.
                     File.Copy(FileInfo_List._ALSADEX_FileInfo_List[x].Ori_Path_Filename, _One_Dest_PathFilename, true);
                     if (_is_readonly) // copy시, readonly 속성을 false로 바꿔야 하므로, 해당 부분은 copy코드 다음줄에 위치
                     {
-                        // The read-only state is restored on the copy, not the source, so the
-                        // source stays writable after this step.
+                        // The copy is made read-only like its source.
                         Set_ReadOnly(_One_Dest_PathFilename);
                         _is_readonly = false; // 초기화
                     }
@@ -212,8 +211,8 @@ namespace PhotoDateTime_ToFilename.Etc_1
                         _NotRename_Error_Cause.Add(2);
                         continue;
                     }
-                    if (_is_readonly)
-                    { Remove_ReadOnly(FileInfo_List._ALSADEX_FileInfo_List_FromExcel[x].Ori_Path_Filename); }
+                    if (_is_readonly && File.Exists(_One_Dest_PathFilename))
+                    { Remove_ReadOnly(_One_Dest_PathFilename); }
                     File.Copy(FileInfo_List._ALSADEX_FileInfo_List_FromExcel[x].Ori_Path_Filename, _One_Dest_PathFilename, true);
                     if (_is_readonly)
                     {
@@ -292,8 +291,8 @@ namespace PhotoDateTime_ToFilename.Etc_1
                         _NotRename_Error_Cause.Add(2);
                         continue;
                     }
-                    if (_is_readonly)
-                    { Remove_ReadOnly(FileInfo_List._ALSADEX_FileInfo_List_FromExcel[x].Ori_Path_Filename); }
+                    if (_is_readonly && File.Exists(_One_Dest_PathFilename))
+                    { Remove_ReadOnly(_One_Dest_PathFilename); }
                     File.Copy(FileInfo_List._ALSADEX_FileInfo_List_FromExcel[x].Ori_Path_Filename, _One_Dest_PathFilename, true);
                     if (_is_readonly)
                     {
@@ -338,11 +337,12 @@ namespace PhotoDateTime_ToFilename.Etc_1
         }
 
         /// <summary>
-        /// Enter, Space and Escape all close the window; they work even while the close button is
-        /// still disabled.
+        /// Enter, Space and Escape all close the window; like the close button, only once the copy
+        /// has finished.
         /// </summary>
         private void Window_KeyUp(object e, KeyEventArgs o)
         {
+            if (!btClose.IsEnabled) { return; }
             if (o.Key == Key.Return)
             {
                 btClose_Click(new object(), new RoutedEventArgs());
@@ -398,6 +398,9 @@ namespace PhotoDateTime_ToFilename.Etc_1
                         break;
                     case 1:
                         lbError_Report.Items.Add(string.Format($"원인: 사본 파일의 경로가 유효하지 않습니다.\n(사진의 추출 및 저장 경로가 의도했던 바와 일치하는지 확인해보세요.)"));
+                        break;
+                    case 2:
+                        lbError_Report.Items.Add(string.Format($"원인: 읽기 전용 파일이라 설정에 따라 복사하지 않았습니다."));
                         break;
                     case 101:
                         lbError_Report.Items.Add(string.Format($"원인: 알수 없는 오류"));

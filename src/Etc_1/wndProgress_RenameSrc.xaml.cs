@@ -172,8 +172,8 @@ namespace PhotoDateTime_ToFilename.Etc_1
                     // next file.
                     File.Move(FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Path_Filename, _One_Dest_PathFilename);
 
-                    // Setting the attributes back to ReadOnly replaces any other attributes the
-                    // file had before, because the release step set them to Normal.
+                    // Only the ReadOnly attribute was cleared and is set back; the file keeps its
+                    // other attributes.
                     if (b1_Set_isreadonly)
                     {
                         // 읽기 전용으로 변경
@@ -194,6 +194,12 @@ namespace PhotoDateTime_ToFilename.Etc_1
                 }
                 catch (Exception exp)
                 {
+                    // A read-only file that was released but not moved gets its read-only state
+                    // back.
+                    if (b1_Set_isreadonly && File.Exists(FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Path_Filename) && !isreadonly_FileCheck(FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Path_Filename))
+                    {
+                        isreadonly_FileReset(FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Path_Filename);
+                    }
                     _NotRename_Src_Path_Filename.Add(FileInfo_List._ALSADEX_FileInfo_List[i].Ori_Path_Filename);
                     _NotRename_Dest_Path_Filename.Add(_One_Dest_PathFilename);
                     _NotRename_Error_Cause.Add(100);
@@ -230,6 +236,9 @@ namespace PhotoDateTime_ToFilename.Etc_1
             // The Excel and text sources share the FromExcel lists, which is why both of them use
             // this same clash check.
             wg_S2_Overlaped_Dest_FromExcel_PathFilename();
+
+            // A clash stopped the run and closed this window, so no file is moved.
+            if (Curr_State._Is_Stopped_AllRename) { return; }
 
             progressBar1.Minimum = 0;
             progressBar1.Maximum = FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
@@ -325,6 +334,9 @@ namespace PhotoDateTime_ToFilename.Etc_1
             _NotRename_Error_Cause.Clear();
 
             wg_S2_Overlaped_Dest_FromExcel_PathFilename();
+
+            // A clash stopped the run and closed this window, so no file is moved.
+            if (Curr_State._Is_Stopped_AllRename) { return; }
 
             progressBar1.Minimum = 0;
             progressBar1.Maximum = FileInfo_List._ALSADEX_FileInfo_List_FromExcel.Count;
@@ -429,7 +441,10 @@ namespace PhotoDateTime_ToFilename.Etc_1
         private void Window_KeyUp(object sender, KeyEventArgs e)
         {
             // Enter, Space and Escape all close the window. They are handled at window level
-            // because the close button may not have keyboard focus.
+            // because the close button may not have keyboard focus, and only once that button is
+            // enabled, so a key pressed while files are renamed does not close the window.
+            if (!btClose.IsEnabled) { return; }
+
             if (e.Key == Key.Return)
             {
                 btClose_Click(new object(), new RoutedEventArgs());
@@ -466,14 +481,14 @@ namespace PhotoDateTime_ToFilename.Etc_1
 
         private void isreadonly_FileRelease(string path_filename)
         {
-            // Normal clears every attribute, not just ReadOnly, so that File.Move can act on the
-            // file.
-            File.SetAttributes(path_filename, FileAttributes.Normal);
+            // Only ReadOnly is cleared, so that File.Move can act on the file; the other
+            // attributes stay.
+            File.SetAttributes(path_filename, File.GetAttributes(path_filename) & ~FileAttributes.ReadOnly);
         }
 
         private void isreadonly_FileReset(string path_filename)
         {
-            File.SetAttributes(path_filename, FileAttributes.ReadOnly);
+            File.SetAttributes(path_filename, File.GetAttributes(path_filename) | FileAttributes.ReadOnly);
 
         }
 
@@ -620,7 +635,16 @@ namespace PhotoDateTime_ToFilename.Etc_1
                             extTemp = Path.GetExtension(FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Filename_Extension);
                             tempFile = FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Path + @"\" + TxtInfo_Ext_S1_x5332x95561log_String + extTemp;
 
-                            File.Move(FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Path_Filename, tempFile);
+                            // A file that is gone, or whose temporary name is taken, keeps its
+                            // name; the rename loop then reports it.
+                            try
+                            {
+                                File.Move(FileInfo_List._ALSADEX_FileInfo_List[j].Ori_Path_Filename, tempFile);
+                            }
+                            catch (Exception)
+                            {
+                                continue;
+                            }
 
                             // The entry is updated to match the moved file, because the main
                             // rename loop reads Ori_Path_Filename as its source. Without this
@@ -658,8 +682,8 @@ namespace PhotoDateTime_ToFilename.Etc_1
                 wndError_List1.ShowDialog();
 
                 // Closing here happens inside ContentRendered, before the caller's rename method
-                // continues. Rename_File returns on the flag; code that runs after wg_S2 must not
-                // assume the window is still open.
+                // continues. The rename methods return on the flag, so no code assumes the window
+                // is still open.
                 this.DialogResult = false;
                 this.Close();
             }
@@ -755,7 +779,16 @@ namespace PhotoDateTime_ToFilename.Etc_1
                             extTemp = Path.GetExtension(FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Filename_Extension);
                             tempFile = FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Path + @"\" + TxtInfo_Ext_S1_x5332x95561log_String + extTemp;
 
-                            File.Move(FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Path_Filename, tempFile);
+                            // A file that is gone, or whose temporary name is taken, keeps its
+                            // name; the rename loop then reports it.
+                            try
+                            {
+                                File.Move(FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Path_Filename, tempFile);
+                            }
+                            catch (Exception)
+                            {
+                                continue;
+                            }
 
                             FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Pure_Filename = TxtInfo_Ext_S1_x5332x95561log_String;
                             FileInfo_List._ALSADEX_FileInfo_List_FromExcel[j].Ori_Filename_Extension = TxtInfo_Ext_S1_x5332x95561log_String + extTemp;
