@@ -348,11 +348,11 @@ namespace PhotoDateTime_ToFilename
                         // changes which rows are selected.
                         _SelectedItemsIndex = lvName.SelectedIndex;
 
-                        // A negative index means nothing is selected any more. The method then
-                        // returns before saving the undo state and updating the count.
+                        // A negative index means nothing is selected any more. The loop then
+                        // ends, and the rows removed so far are saved and counted below.
                         if (_SelectedItemsIndex < 0)
                         {
-                            return;
+                            break;
                         }
 
                         // _Ori_ALSADEX_FileInfo_List and _ALSADEX_FileInfo_List are parallel lists. Both
