@@ -224,8 +224,9 @@ namespace PhotoDateTime_ToFilename.Precess_File
                     this.Replace_Files_Names(main_window);
                 }
             }
-            catch
+            catch (Exception exception)
             {
+                MessageBox.Show("出現異常!:" + exception.ToString());
             }
         }
         /// <summary>

@@ -107,7 +107,8 @@ namespace PhotoDateTime_ToFilename.Precess_File
             if (e.Key == Key.Return)
             {
                 // The handlers ignore sender and args, so placeholders are enough. This fires on
-                // key release, after the key reaches the focused control.
+                // key press, after the key reaches the focused control, so the release of a key
+                // that closed a message box or the format window does not press OK.
                 btnOK_Click(new object(), new RoutedEventArgs());
             }
             if (e.Key == Key.Escape)
